@@ -1,0 +1,8 @@
+namespace GartaFen.Data.Model.Response
+{
+    public class StreetModel
+    {
+        public int ID { get; set; }
+        public string StreetName { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using GartaFen.Const.Enum;
+using GartaFen.Data.Model;
+using GartaFen.Data.Model.Request;
+using GartaFen.Data.Services;
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+using GartaFen.Shared;
+using GartaFen.Shared.Component;
+using Microsoft.AspNetCore.Components.Forms;
+
+namespace GartaFen.Pages.CheckFee
+{
+    [Layout(typeof(LayoutNonHeadNonFooter))]
+    [Route("/tra-cuu/{tab}")]
+    public partial class ListCheck
+    {
+
+    }
+}
