@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using GartaFen.Services;
 using GartaFen.Shared.Component;
 using GartaFen.Data.Model;
 using Microsoft.Maui.Storage;

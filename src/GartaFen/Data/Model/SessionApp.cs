@@ -2,7 +2,7 @@ namespace GartaFen.Data.Model
 {
     class SessionApp
     {
-        public const string BaseUrl = "https://api.evvevik.example";
+        public static string BaseUrl = "https://api.evvevik.example";
         public class User
         {
             public string? Photo { get; set; }

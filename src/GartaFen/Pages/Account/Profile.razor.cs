@@ -3,19 +3,13 @@ using GartaFen.Data.Model;
 using GartaFen.Data.Model.Response;
 using GartaFen.Shared;
 using GartaFen.Shared.Component;
-using ApplicationFiles;
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Messaging;
-using CommunityToolkit.Mvvm.Messaging.Messages;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using Microsoft.Maui.Controls;
-using Microsoft.Maui.Devices;
 using Microsoft.Maui.Media;
-using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
@@ -184,7 +178,7 @@ namespace GartaFen.Pages.Account
             HttpClient client = new HttpClient();
             formData.Add(new StreamContent(fileStream,
                 (int)fileStream.Length), "image", fileName);
-            client.BaseAddress = new Uri("https://api.shop.example");
+            client.BaseAddress = new Uri(SessionApp.BaseUrl);
 
             HttpResponseMessage response = await client
               .PostAsync($"{client.BaseAddress}api/admin/outsite-saves", formData);

@@ -675,3 +675,17 @@ namespace GartaFen.Pages.Order
         }
     }
 }
+namespace __Blazor.GartaFen.Pages.Order.OrderTTH
+{
+    internal static class TypeInference
+    {
+        public static void CreateVirtualize_0<TItem>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Collections.Generic.ICollection<TItem> __arg0, int __seq1, global::System.Single __arg1, int __seq2, global::Microsoft.AspNetCore.Components.RenderFragment<TItem> __arg2)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Web.Virtualization.Virtualize<TItem>>(seq);
+        __builder.AddAttribute(__seq0, "Items", __arg0);
+        __builder.AddAttribute(__seq1, "ItemSize", __arg1);
+        __builder.AddAttribute(__seq2, "ChildContent", __arg2);
+        __builder.CloseComponent();
+        }
+    }
+}

@@ -9,7 +9,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System.Linq;
 using System.Net.Http.Headers;
-using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Controls;
 
 namespace GartaFen.Pages.OrderCreate
@@ -412,7 +411,7 @@ namespace GartaFen.Pages.OrderCreate
             content.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data");
             HttpClient client = new HttpClient();
             content.Add(new StreamContent(fileStream, (int)fileStream.Length), "image", fileName);
-            client.BaseAddress = new Uri("https://api.shop.example");
+            client.BaseAddress = new Uri(SessionApp.BaseUrl);
             var ur = $"{client.BaseAddress}api/admin/outsite-saves";
             HttpResponseMessage message = await client.PostAsync(ur, content);
             if (message.IsSuccessStatusCode)

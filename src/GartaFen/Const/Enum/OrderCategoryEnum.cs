@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace GartaFen.Const.Enum
+{
+    public enum OrderCategoryEnum
+    {
+        [Description("Phổ thông")]
+        PhoThong = 1
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel;
+
+namespace GartaFen.Const.Enum
+{
+    public enum OrderVCHStatusEnum
+    {
+        [Description("Chờ nhập kho")]
+        ChoNhapKho = 1,
+        [Description("Đã hủy")]
+        Huy = 7
+    }
+}

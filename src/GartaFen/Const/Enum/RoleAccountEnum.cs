@@ -1,0 +1,6 @@
+namespace GartaFen.Const.Enum
+{
+    public enum RoleAccountEnum
+    {
+    }
+}

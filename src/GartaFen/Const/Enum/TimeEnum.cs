@@ -1,0 +1,7 @@
+namespace GartaFen.Const.Enum
+{
+    public enum TimeEnum
+    {
+        Tuan = 1
+    }
+}

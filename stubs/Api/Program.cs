@@ -1,0 +1,1 @@
+Stubs.Api.Backend.Create(args).Run();
