@@ -22,10 +22,21 @@ namespace Stubs.Api
         public string DeviceToken { get; set; }
     }
 
-    // One order of any kind (DHH, VCH, TTH); the order endpoints keep its details in their
-    // partial of this class.
+    // One order of any kind (DHH, VCH, TTH), with the response models its pages read, filled
+    // when it is created: Detail (DHH and VCH), Products (DHH), Parcel (VCH), Tth and
+    // PaymentRows (TTH). Its own ID, Status, totals and dates are the ones that count; the
+    // endpoints copy them into those models when they serve them.
     public partial class Order
     {
+        public OrderDHHDetailModel Detail { get; set; }
+        public List<OrderDHHDetailProductModel> Products { get; set; } = new();
+        public OrderTransportModel Parcel { get; set; }
+        public OrderTTHModel Tth { get; set; }
+        public List<OrderPaymentDetailModel> PaymentRows { get; set; } = new();
+        public List<OrderDHHChatModel> Notes { get; set; } = new();
+        public List<OrderDHHStatusModel> TimeLine { get; set; } = new();
+        public List<OrderDHHBillOfLadingCodeModel> Bills { get; set; } = new();
+
         public int ID { get; set; }
         public int UID { get; set; }
         public OrderEnum Type { get; set; }
@@ -124,6 +135,32 @@ namespace Stubs.Api
                 Note = note,
                 Date = DateTime.Now,
             });
+        }
+
+        // A new order of the user, at the given first status of its kind.
+        public Order NewOrder(User user, OrderEnum type, int status, string statusTitle)
+        {
+            var order = new Order { ID = Orders.Count + 1, UID = user.ID, Type = type };
+            order.VMTID = type + order.ID.ToString("D6");
+            Orders.Add(order);
+            SetStatus(order, status, statusTitle);
+            return order;
+        }
+
+        // Moves the order to a status: its timeline gets the step and its owner a notification.
+        public void SetStatus(Order order, int status, string title)
+        {
+            order.Status = status;
+            order.ModifiedDate = DateTime.Now;
+            order.TimeLine.Add(new OrderDHHStatusModel
+            {
+                ID = order.TimeLine.Count + 1,
+                StatusID = status,
+                Title = title,
+                UpdateDate = order.ModifiedDate,
+                Active = true,
+            });
+            Notify(order.UID, NoticeHangHoa, "Đơn hàng " + order.VMTID, title, order.ID);
         }
 
         public UserModel Account(User user) => new UserModel
