@@ -74,7 +74,13 @@ namespace GartaFen.Tests
             login.Find("input[type=text]").Change(user.UserName);
             login.Find("input[type=password]").Change(user.Password);
             login.Find("button.button-gradient_green").Click();
-            login.WaitForAssertion(() => Assert.EndsWith("/trang-chu", Navigation.Uri), TimeSpan.FromSeconds(10));
+            WaitForPage("/trang-chu");
+        }
+
+        // Navigation renders nothing in the page that navigates, so poll for it.
+        protected void WaitForPage(string path)
+        {
+            Assert.True(SpinWait.SpinUntil(() => Navigation.Uri.EndsWith(path), TimeSpan.FromSeconds(10)), Navigation.Uri);
         }
     }
 }
