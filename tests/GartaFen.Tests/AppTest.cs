@@ -3,6 +3,7 @@ using Bunit.TestDoubles;
 using GartaFen.Data;
 using GartaFen.Data.Model;
 using GartaFen.Pages;
+using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Storage;
 using Microsoft.AspNetCore.Builder;
@@ -75,6 +76,18 @@ namespace GartaFen.Tests
             login.Find("input[type=password]").Change(user.Password);
             login.Find("button.button-gradient_green").Click();
             WaitForPage("/trang-chu");
+        }
+
+        // Waits until the page has stopped rendering what its start-up loads.
+        protected static void Settle<T>(IRenderedComponent<T> page) where T : IComponent
+        {
+            int renders;
+            do
+            {
+                renders = page.RenderCount;
+                Thread.Sleep(300);
+            }
+            while (renders != page.RenderCount);
         }
 
         // Navigation renders nothing in the page that navigates, so poll for it.

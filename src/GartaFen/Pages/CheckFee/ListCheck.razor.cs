@@ -406,7 +406,7 @@ namespace GartaFen.Pages.CheckFee
             {
                 if (CheckFeeShip.WeightDeclare > 0)
                 {
-                    if (CheckFeeShip.Longs > 0 && CheckFeeShip.Longs > 0 && CheckFeeShip.Longs > 0)
+                    if (CheckFeeShip.Longs > 0 && CheckFeeShip.Width > 0 && CheckFeeShip.Height > 0)
                     {
                         isLoading = true;
                         var rs = await api.CheckFeeShip(CheckFeeShip);
