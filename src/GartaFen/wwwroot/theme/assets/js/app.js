@@ -4,3 +4,57 @@
 export function handleScreenIntro() {
     document.querySelectorAll('.login-wrapper.hidden-bg').forEach(e => e.classList.remove('hidden-bg'));
 }
+
+// The footer's "+" button opens the floating "Tạo đơn" panel; that button again, the panel's
+// own button or the overlay close it (footer.css shows the panel while #footer has is-extend).
+export function handleExtendFooter() {
+    const footer = document.getElementById('footer');
+    const button = document.getElementById('footer-extend');
+    if (footer && button) {
+        const toggle = () => footer.classList.toggle('is-extend');
+        button.onclick = toggle;
+        footer.querySelector('.footer-floating_button a').onclick = toggle;
+        document.getElementById('footer-overlay').onclick = () => footer.classList.remove('is-extend');
+    }
+}
+
+// The eye button shows the wallet balance held in data-price, or hides it again.
+export function handleButtonShowHidden() {
+    const button = document.getElementById('button-visibility');
+    const price = document.getElementById('element-visibility');
+    if (button && price) {
+        button.onclick = () => {
+            const hidden = price.classList.toggle('is-hidden');
+            price.textContent = hidden ? '********' : price.dataset.price;
+        };
+    }
+}
+
+function drawChart(id, config) {
+    const canvas = document.getElementById(id);
+    if (canvas) {
+        Chart.getChart(canvas)?.destroy();
+        new Chart(canvas, config);
+    }
+}
+
+// Orders by service, in the order and colours of the legend under the chart.
+export function handleChartDoughnut(values, total) {
+    drawChart('chart-doughnut', {
+        type: 'doughnut',
+        data: {
+            labels: ['Đặt hàng TQ', 'Thanh toán hộ', 'Vận chuyển hộ', 'NK chính ngạch', 'Gửi hàng TQ'],
+            datasets: [{ data: values, backgroundColor: ['#009444', '#076007', '#1A8917', '#F2994A', '#C05A00'] }]
+        },
+        options: { plugins: { legend: { display: false }, title: { display: true, text: 'Tổng: ' + total } } }
+    });
+}
+
+// Wallet movements per day.
+export function handleChartLine(names, values, min, max) {
+    drawChart('chart-line', {
+        type: 'line',
+        data: { labels: names, datasets: [{ data: values, borderColor: '#1A8917', backgroundColor: '#1A8917' }] },
+        options: { plugins: { legend: { display: false } }, scales: { y: { suggestedMin: min, suggestedMax: max } } }
+    });
+}
