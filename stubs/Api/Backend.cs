@@ -13,6 +13,7 @@ namespace Stubs.Api
             var app = builder.Build();
             app.MapAccount();
             app.MapLookups();
+            app.MapHome();
             return app;
         }
 
