@@ -99,6 +99,7 @@ namespace GartaFen.Pages.OrderCreate
             Web = site;
             SearchModel.Web = Web;
             ListPro = new List<ItemResponseModel>();
+            SearchOld = "";
             StateHasChanged();
 
         }
