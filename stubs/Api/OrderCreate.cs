@@ -123,7 +123,7 @@ namespace Stubs.Api
         // A DHH order of the products, at the base rate plus the buying fee (1%, at least 10.000đ).
         static Order NewDHH(Store store, User user, OrderWebOtherModel od, List<ItemWebOtherModel> products)
         {
-            var order = store.NewOrder(user, OrderEnum.DHH, (int)OrderDHHStatusEnum.ChoDatHang, "Chờ đặt hàng: nhân viên đang báo giá");
+            var order = store.NewOrder(user, OrderEnum.DHH, (int)OrderDHHStatusEnum.ChoDatHang, "Chờ đặt hàng");
             var detail = order.Detail = Detail(store, user, order, od, products);
             detail.FeeBuy = detail.TotalProduct > 0 ? Math.Max(10000, detail.TotalProduct * 0.01m) : 0;
             order.TotalOrder = detail.TotalOrder = detail.TotalProduct + detail.FeeBuy;

@@ -75,13 +75,13 @@ namespace Stubs.Api
 
     public partial class Store
     {
-        List<Product> products;
-        List<EmailPaymentModel> emails;
-        List<StoreModel> stocks;
+        List<Product> shopProducts;
+        List<EmailPaymentModel> shopEmails;
+        List<StoreModel> shopWarehouses;
 
-        public List<Product> Products => products ??= Seed<List<Product>>("products");
-        public List<EmailPaymentModel> PaymentEmails => emails ??= Seed<List<EmailPaymentModel>>("emails");
-        public List<StoreModel> Warehouses => stocks ??= Seed<List<StoreModel>>("stocks");
+        public List<Product> Products => shopProducts ??= Seed<List<Product>>("products");
+        public List<EmailPaymentModel> PaymentEmails => shopEmails ??= Seed<List<EmailPaymentModel>>("emails");
+        public List<StoreModel> Warehouses => shopWarehouses ??= Seed<List<StoreModel>>("stocks");
     }
 
     public static class Shop
