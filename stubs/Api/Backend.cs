@@ -14,6 +14,7 @@ namespace Stubs.Api
             app.MapAccount();
             app.MapLookups();
             app.MapHome();
+            app.MapShop();
             return app;
         }
 

@@ -19,8 +19,6 @@ namespace Stubs.Api
         List<StoreModel> stocks;
         public Fees Fees => fees ??= Seed<Fees>("fees");
         Fees fees;
-        public List<EmailPaymentModel> PaymentEmails => paymentEmails ??= Seed<List<EmailPaymentModel>>("payment-emails");
-        List<EmailPaymentModel> paymentEmails;
 
         // The fee of a parcel: the larger of declared and volumetric weight, times the price of
         // a kilo to that warehouse by that ship type, plus the chosen services.
@@ -63,8 +61,6 @@ namespace Stubs.Api
             {
                 lock (store) return store.Rates.Payment.TryGetValue(TypeId ?? "", out var rate) ? rate : store.Rates.ExchangeRate;
             });
-
-            app.MapGet("/api/other/email-payment-elvinex", () => { lock (store) return store.PaymentEmails; });
 
             app.MapPost("/api/other/check-fee-ship", (CheckFeeShipModel model) => { lock (store) return store.FeeShip(model); });
 

@@ -119,7 +119,8 @@ namespace GartaFen.Tests
             Assert.True(SpinWait.SpinUntil(CopyPopupOpened, TimeSpan.FromSeconds(5)));
             home.Find("#modal-copy .button-gradient_green").Click();
             Assert.EndsWith(search, Navigation.Uri);
-            home.WaitForAssertion(() => Assert.Equal(link, home.Find("input[placeholder^='Gõ từ khóa']").GetAttribute("value")));
+            // SearchPage took the link: it searched it and emptied the clipboard.
+            Assert.True(SpinWait.SpinUntil(() => Clipboard.GetTextAsync().Result == "", TimeSpan.FromSeconds(5)));
         }
 
         [Fact]

@@ -87,8 +87,8 @@ namespace GartaFen.Tests
             page.WaitForElement("button[type=submit]");
             page.Find("input[placeholder='Tài khoản của bạn']").Change(user.UserName);
             page.Find("input[placeholder='Mã Code']").Change(user.ResetCode);
-            page.FindAll("input[type=password]")[0].Change("moi12345");
-            page.FindAll("input[type=password]")[1].Change("moi12345");
+            page.Find("input[placeholder='Mật khẩu']").Change("moi12345");
+            page.Find("input[placeholder='Nhập lại mật khẩu']").Change("moi12345");
             page.Find("form").Submit();
             page.WaitForAssertion(() => Assert.Contains("Thành công", page.Find("#modal-register").TextContent));
             LogIn(new Stubs.Api.User { UserName = user.UserName, Password = "moi12345" });

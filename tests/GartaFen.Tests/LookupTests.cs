@@ -75,7 +75,7 @@ namespace GartaFen.Tests
         public void PaymentEmailsAreListed()
         {
             var page = Open("4");
-            page.WaitForAssertion(() => Assert.Contains("thanhtoan03@elvinex.example", page.Markup));
+            page.WaitForAssertion(() => Assert.Contains("thanhtoan2@elvinex.example", page.Markup));
         }
 
         [Theory]
