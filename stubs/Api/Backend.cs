@@ -12,6 +12,7 @@ namespace Stubs.Api
             builder.Services.AddSingleton(new Store(Path.Combine(AppContext.BaseDirectory, "seed")));
             var app = builder.Build();
             app.MapAccount();
+            app.MapAccountScreens();
             return app;
         }
 

@@ -20,6 +20,9 @@ namespace Stubs.Api
         public bool Deleted { get; set; }
         public string ResetCode { get; set; }
         public string DeviceToken { get; set; }
+        public string CompanyName { get; set; }
+        public string CompanyTaxNumber { get; set; }
+        public string CompanyAddress { get; set; }
     }
 
     // One order of any kind (DHH, VCH, TTH), with the response models its pages read, filled
@@ -173,6 +176,9 @@ namespace Stubs.Api
             Address = user.Address,
             Photo = user.Photo,
             StoreID = user.StoreID,
+            CompanyName = user.CompanyName,
+            CompanyTaxNumber = user.CompanyTaxNumber,
+            CompanyAddress = user.CompanyAddress,
             AmountLeftWallet = user.Wallet,
             AmountLeft = user.Wallet.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture).Replace(",", ".") + "đ",
             GiaLai = user.GiaLai,

@@ -6,3 +6,15 @@ export function openModal(id) {
         bootstrap.Modal.getOrCreateInstance(element).show();
     }
 }
+
+// Notification list: when the sentinel element after the list comes into view, ask the page
+// (its DotNetObjectReference) for the next page through LoadMoreNotification.
+export function LoadMoveNotify(element, dotnetRef) {
+    const observer = new IntersectionObserver(entries => {
+        if (entries.some(e => e.isIntersecting)) {
+            dotnetRef.invokeMethodAsync("LoadMoreNotification");
+        }
+    });
+    observer.observe(element);
+    return { dispose: () => observer.disconnect() };
+}
