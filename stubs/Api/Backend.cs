@@ -15,6 +15,7 @@ namespace Stubs.Api
             app.MapLookups();
             app.MapHome();
             app.MapShop();
+            app.MapAccountScreens();
             return app;
         }
 
