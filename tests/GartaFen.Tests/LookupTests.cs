@@ -72,6 +72,29 @@ namespace GartaFen.Tests
         }
 
         [Fact]
+        public void TrackingShowsTheStepsOfAParcelCreatedOnTheVCHPage()
+        {
+            LogIn(TestBackend.NewUser());
+            var vch = Render<GartaFen.Pages.OrderCreate.VCH>();
+            vch.WaitForElement("input[placeholder='Nhập MÃ VẬN ĐƠN']");
+            vch.InvokeAsync(() => vch.Find("input[placeholder='Nhập MÃ VẬN ĐƠN']").Change("YT5550001")).Wait();
+            vch.InvokeAsync(() => vch.Find("input[placeholder='Nhập tên sản phẩm']").Change("Giày")).Wait();
+            vch.InvokeAsync(() => vch.Find("#checkbox-accept").Change(true)).Wait();
+            vch.InvokeAsync(() => vch.Find(".card-footer_buttons button").Click()).Wait();
+            vch.WaitForAssertion(() => Assert.Contains("Tạo đơn hàng thành công", vch.Find("#modal-order-success").TextContent));
+
+            var page = Render<ListCheck>(p => p.Add(x => x.tab, "3"));
+            Settle(page);
+            page.Find("input.form-edit_user__input").Change("YT5550001");
+            page.Find("button.button-gradient_green").Click();
+            page.WaitForAssertion(() => Assert.Contains(":</strong> Chờ nhập kho", page.Markup));
+
+            page.Find("input.form-edit_user__input").Change("KHONGCO1");
+            page.Find("button.button-gradient_green").Click();
+            page.WaitForAssertion(() => Assert.Contains("Không tìm thấy", page.Markup));
+        }
+
+        [Fact]
         public void PaymentEmailsAreListed()
         {
             var page = Open("4");
