@@ -16,6 +16,7 @@ namespace Stubs.Api
             app.MapHome();
             app.MapShop();
             app.MapAccountScreens();
+            app.MapOrders();
             return app;
         }
 

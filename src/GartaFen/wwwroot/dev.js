@@ -35,3 +35,11 @@ export function LoadMoveNotify(element, dotnetRef) {
     grown.observe(element.parentElement);
     return { dispose: () => { seen.disconnect(); grown.disconnect(); } };
 }
+
+// Order lists: the sentinel after each list, watched as LoadMoveNotify watches the
+// notifications', asks the list (its DotNetObjectReference) for its next page.
+const loadMoreOrders = (element, dotnetRef, method) =>
+    LoadMoveNotify(element, { invokeMethodAsync: () => dotnetRef.invokeMethodAsync(method) });
+export const LoadMoreDHH = (element, dotnetRef) => loadMoreOrders(element, dotnetRef, "LoadMoreOrderDHH");
+export const LoadMoreTTH = (element, dotnetRef) => loadMoreOrders(element, dotnetRef, "LoadMoreOrderTTH");
+export const LoadMoreVCH = (element, dotnetRef) => loadMoreOrders(element, dotnetRef, "LoadMoreOrderVCH");

@@ -6,6 +6,8 @@ namespace GartaFen.Const.Enum
     {
         [Description("Chờ nhập kho")]
         ChoNhapKho = 1,
+        [Description("Đã nhập kho TQ")]
+        NhapKhoTQ = 2,
         [Description("Đã hủy")]
         Huy = 7
     }

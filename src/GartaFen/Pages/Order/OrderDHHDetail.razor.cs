@@ -124,7 +124,7 @@ namespace GartaFen.Pages.Order
         private async Task Payment(int OrderId, string Code)
         {
             await tt.Value.InvokeVoidAsync("openModal", "modal-payment");
-            await PaymentPopup.Show(OrderId, Code, OrderEnum.DHH);
+            await PaymentPopup.Show(OrderId, Code, order_info.OrderType);
         }
 
         string Content = "";

@@ -11,6 +11,7 @@ namespace GartaFen.Shared.Component
     public class Payment : ComponentBase
     {
         [Inject] IServices api { get; set; }
+        [Inject] NavigationManager Nav { get; set; }
 
         private SubmitPaymentModel model = new SubmitPaymentModel();
         private string Code = "";
@@ -18,6 +19,7 @@ namespace GartaFen.Shared.Component
         private decimal Wallet;
         private string Content = "";
         private bool isLoading = true;
+        private bool paid;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -69,14 +71,21 @@ namespace GartaFen.Shared.Component
             builder.CloseElement();
             builder.OpenElement(32, "div");
             builder.AddAttribute(33, "class", "text-center hstack gap-2 w-100");
-            builder.AddMarkupContent(34, "<button data-bs-dismiss=\"modal\" type=\"button\" class=\"button-theme button-outline_green flex-fill w-50\">Đóng</button>");
+            builder.OpenElement(34, "button");
+            builder.AddAttribute(35, "data-bs-dismiss", "modal");
+            builder.AddAttribute(36, "type", "button");
+            builder.AddAttribute(37, "class", "button-theme button-outline_green flex-fill w-50");
+            // After a payment the page behind is loaded again, to show the order paid.
+            builder.AddAttribute(38, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { if (paid) Nav.NavigateTo(Nav.Uri, true); }));
+            builder.AddContent(39, "Đóng");
+            builder.CloseElement();
             if (!isLoading && Due > 0)
             {
-                builder.OpenElement(35, "button");
-                builder.AddAttribute(36, "type", "button");
-                builder.AddAttribute(37, "class", "button-theme button-gradient_green flex-fill w-50");
-                builder.AddAttribute(38, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Pay));
-                builder.AddContent(39, "Thanh toán");
+                builder.OpenElement(40, "button");
+                builder.AddAttribute(41, "type", "button");
+                builder.AddAttribute(42, "class", "button-theme button-gradient_green flex-fill w-50");
+                builder.AddAttribute(43, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Pay));
+                builder.AddContent(44, "Thanh toán");
                 builder.CloseElement();
             }
             builder.CloseElement();
@@ -118,6 +127,7 @@ namespace GartaFen.Shared.Component
         {
             if (await api.PaymentOrder(model))
             {
+                paid = true;
                 Content = "Thanh toán thành công";
             }
             else

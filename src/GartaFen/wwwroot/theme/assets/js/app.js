@@ -89,3 +89,68 @@ export function handleFormEditUser() {
         });
     }
 }
+
+// Clicks on elements the pages render later, handled once for the whole document.
+function onClick(name, selector, handle) {
+    if (!document.body.dataset[name]) {
+        document.body.dataset[name] = 'on';
+        document.addEventListener('click', event => {
+            const element = event.target.closest(selector);
+            if (element) {
+                handle(element);
+            }
+        });
+    }
+}
+
+// The ⋮ button of an order card shows or hides the card's actions (orders.css); choosing one
+// of them hides them again.
+export function handleCallDetailOrder() {
+    onClick('detailOrder', '.call-detail_order, .order-item_floating button', button => {
+        const card = button.closest('.order-item');
+        const show = button.matches('.call-detail_order') && !card.classList.contains('is-show');
+        document.querySelectorAll('.order-item.is-show').forEach(item => item.classList.remove('is-show'));
+        card.classList.toggle('is-show', show);
+    });
+}
+
+// A parcel's code opens or closes its sizes and weights (orders.css).
+export function handleCallCollapseOrder() {
+    onClick('collapseOrder', '.order-item_collapse__button', button => button.closest('.order-item_collapse').classList.toggle('is-show'));
+}
+
+// The status field of the filter opens its list (orders.css); the status chosen shows in the field.
+export function handleModalDropdownFilter() {
+    onClick('dropdownFilter', '.filter-dropdown_call, .filter-dropdown_choose', element => {
+        const dropdown = element.closest('.filter-dropdown');
+        if (element.matches('.filter-dropdown_choose')) {
+            dropdown.querySelectorAll('.filter-dropdown_choose').forEach(choice => choice.classList.toggle('is-active', choice === element));
+            dropdown.querySelector('.filter-dropdown_call span').textContent = element.textContent.trim();
+        }
+        dropdown.classList.toggle('is-show', element.matches('.filter-dropdown_call') && !dropdown.classList.contains('is-show'));
+    });
+}
+
+// A date field opens the browser's date picker; the date chosen goes into the field as
+// dd/MM/yyyy, with the change event the page listens to.
+export function handleInitMaterialDate() {
+    let picker = document.getElementById('material-date');
+    if (!picker) {
+        picker = Object.assign(document.createElement('input'), { type: 'date', id: 'material-date' });
+        picker.style.cssText = 'position:fixed;opacity:0;pointer-events:none;width:1px;height:1px';
+        document.body.appendChild(picker);
+        picker.addEventListener('change', () => {
+            const [year, month, day] = picker.value.split('-');
+            picker.field.value = picker.value ? `${day}/${month}/${year}` : '';
+            picker.field.dispatchEvent(new Event('change', { bubbles: true }));
+        });
+    }
+    onClick('materialDate', '.handle-init_material', field => {
+        const box = field.getBoundingClientRect();
+        Object.assign(picker.style, { left: box.left + 'px', top: box.bottom + 'px' });
+        const [day, month, year] = field.value.split('/');
+        picker.value = year ? `${year}-${month}-${day}` : '';
+        picker.field = field;
+        picker.showPicker();
+    });
+}
