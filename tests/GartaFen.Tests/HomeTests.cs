@@ -118,7 +118,7 @@ namespace GartaFen.Tests
             }
             Assert.True(SpinWait.SpinUntil(CopyPopupOpened, TimeSpan.FromSeconds(5)));
             home.Find("#modal-copy .button-gradient_green").Click();
-            Assert.EndsWith(search, Navigation.Uri);
+            WaitForPage(search);
             // SearchPage took the link: it searched it and emptied the clipboard.
             Assert.True(SpinWait.SpinUntil(() => Clipboard.GetTextAsync().Result == "", TimeSpan.FromSeconds(5)));
         }
@@ -205,9 +205,10 @@ namespace GartaFen.Tests
 
             Opens(more, "/mo-rong", typeof(Extend));
             more.Find("#button-logout").Click();
+            // The login form shows only when no session is stored.
+            more.WaitForElement("input[type=password]");
             Assert.Null(await SecureStorage.GetAsync("session"));
             Assert.EndsWith("/", Navigation.Uri);
-            more.WaitForElement("input[type=password]");
         }
 
         [Fact]
