@@ -69,7 +69,7 @@ namespace Stubs.Api
                     var parcels = ods.Where(od => !string.IsNullOrEmpty(od.Code)).ToList();
                     foreach (var od in parcels)
                     {
-                        var order = store.NewOrder(user, OrderEnum.VCH, (int)OrderVCHStatusEnum.ChoNhapKho, "Chờ nhập kho");
+                        var order = store.NewOrder(user, OrderEnum.VCH, (int)OrderVCHStatusEnum.ChoNhapKho);
                         var goods = od.Products.Where(p => !string.IsNullOrEmpty(p.ProductName)).ToList();
                         order.Detail = Detail(store, user, order, od, goods);
                         order.Products = Lines(goods);
@@ -97,7 +97,7 @@ namespace Stubs.Api
                     }
                     var type = rows[0].TypePayment ?? ExchangeRateTypePaymentEnum.UyQuyen;
                     var rate = store.Rates.Payment[type.ToString()];
-                    var order = store.NewOrder(user, OrderEnum.TTH, (int)OrderTTHStatusEnum.ChoXyLy, "Chờ xử lý");
+                    var order = store.NewOrder(user, OrderEnum.TTH, (int)OrderTTHStatusEnum.ChoXyLy);
                     var totalCN = rows.Sum(r => r.Amount);
                     order.TotalOrder = totalCN * rate;
                     order.PaymentRows = rows.Select((r, i) => new OrderPaymentDetailModel
@@ -123,7 +123,7 @@ namespace Stubs.Api
         // A DHH order of the products, at the base rate plus the buying fee (1%, at least 10.000đ).
         static Order NewDHH(Store store, User user, OrderWebOtherModel od, List<ItemWebOtherModel> products)
         {
-            var order = store.NewOrder(user, OrderEnum.DHH, (int)OrderDHHStatusEnum.ChoDatHang, "Chờ đặt hàng");
+            var order = store.NewOrder(user, OrderEnum.DHH, (int)OrderDHHStatusEnum.ChoDatHang);
             var detail = order.Detail = Detail(store, user, order, od, products);
             detail.FeeBuy = detail.TotalProduct > 0 ? Math.Max(10000, detail.TotalProduct * 0.01m) : 0;
             order.TotalOrder = detail.TotalOrder = detail.TotalProduct + detail.FeeBuy;

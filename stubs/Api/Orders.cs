@@ -4,9 +4,7 @@
 // The moves of the company's staff have their own endpoint, /api/staff/move-order (no login):
 // it puts an order at a status of its kind, with the domestic shipping quoted (fee) and a
 // parcel weighed (weight, priced by the fee table), and an update note.
-using System.ComponentModel;
 using System.Globalization;
-using System.Reflection;
 using System.Text.Json;
 using GartaFen.Const.Enum;
 using GartaFen.Data.Model.Paging;
@@ -31,7 +29,7 @@ namespace Stubs.Api
                     {
                         ID = o.ID, VMTID = o.VMTID, ShopName = o.ShopName, Website = o.Website, Photo = first.Photo,
                         ProductName = first.Name, TotalVND = Shop.Vnd(o.TotalOrder), Status = o.Status,
-                        StatusName = Title(o.Type, o.Status), CheckCount = o.Detail.isCheckCount, Paper = o.Detail.isPaper,
+                        StatusName = Store.Title(o.Type, o.Status), CheckCount = o.Detail.isCheckCount, Paper = o.Detail.isPaper,
                         WoodenBox = o.Detail.isWoodenBox, AirBubbles = o.Detail.isAirBubbles, Insurrance = o.Detail.isInsurrance,
                         CreatedDate = o.CreatedDate, TotalOrder = o.TotalOrder, PaidOrder = o.PaidOrder, ListImages = o.Detail.ListImages,
                     };
@@ -100,7 +98,7 @@ namespace Stubs.Api
                 {
                     return false;
                 }
-                SetStatus(store, o, (int)OrderDHHStatusEnum.ChoDatHang);
+                store.SetStatus(o, (int)OrderDHHStatusEnum.ChoDatHang);
                 return true;
             }));
             // A DHH order not yet bought, or a VCH parcel not yet received, is cancelled; what was paid goes back.
@@ -142,7 +140,7 @@ namespace Stubs.Api
                 {
                     AddNote(o, user.FullName, user.Photo, "Khiếu nại: " + model.Content, null, false);
                 }
-                SetStatus(store, o, (int)model.Status);
+                store.SetStatus(o, (int)model.Status);
                 return true;
             }));
             // A complaint about the chosen products of a DHH order delivered to the warehouse.
@@ -163,7 +161,7 @@ namespace Stubs.Api
                         AddNote(o, user.FullName, user.Photo, $"Khiếu nại {line.Name}: {p.Note}", null, false);
                     }
                 }
-                SetStatus(store, o, (int)OrderDHHStatusEnum.KhieuNai);
+                store.SetStatus(o, (int)OrderDHHStatusEnum.KhieuNai);
                 return true;
             }));
             // Pays what is still due on the order from the wallet; refused when the balance is short.
@@ -189,7 +187,7 @@ namespace Stubs.Api
                 lock (store)
                 {
                     var o = store.Orders.FirstOrDefault(x => x.ID == id);
-                    if (o == null || Title(o.Type, status) == "")
+                    if (o == null || Store.Title(o.Type, status) == "")
                     {
                         return Results.BadRequest("Không có đơn hàng hoặc trạng thái này");
                     }
@@ -206,7 +204,7 @@ namespace Stubs.Api
                     {
                         AddNote(o, "GartaFen", null, note, null, false);
                     }
-                    SetStatus(store, o, status);
+                    store.SetStatus(o, status);
                     return Results.Ok(true);
                 }
             });
@@ -246,16 +244,6 @@ namespace Stubs.Api
         static int Huy(OrderEnum type) =>
             type == OrderEnum.DHH ? (int)OrderDHHStatusEnum.Huy : type == OrderEnum.VCH ? (int)OrderVCHStatusEnum.Huy : (int)OrderTTHStatusEnum.Huy;
 
-        // The label of the status in its kind's enum, "" when the kind has no such status.
-        static string Title(OrderEnum type, int status)
-        {
-            var kind = type == OrderEnum.DHH ? typeof(OrderDHHStatusEnum) : type == OrderEnum.VCH ? typeof(OrderVCHStatusEnum) : typeof(OrderTTHStatusEnum);
-            var name = Enum.GetName(kind, status);
-            return name == null ? "" : kind.GetField(name).GetCustomAttribute<DescriptionAttribute>()?.Description ?? name;
-        }
-
-        static void SetStatus(Store store, Order o, int status) => store.SetStatus(o, status, Title(o.Type, status));
-
         static void Cancel(Store store, User user, Order o)
         {
             if (o.PaidOrder > 0)
@@ -263,7 +251,7 @@ namespace Stubs.Api
                 store.Move(user, Store.NapTien, o.PaidOrder, "Hoàn tiền đơn hàng " + o.VMTID);
                 o.PaidOrder = 0;
             }
-            SetStatus(store, o, Huy(o.Type));
+            store.SetStatus(o, Huy(o.Type));
         }
 
         static void AddNote(Order o, string name, string photo, string content, string file, bool chat, int type = 1) =>

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+using System.Reflection;
 using System.Text.Json;
 using GartaFen.Const.Enum;
 using GartaFen.Data.Model.Response;
@@ -141,18 +143,19 @@ namespace Stubs.Api
         }
 
         // A new order of the user, at the given first status of its kind.
-        public Order NewOrder(User user, OrderEnum type, int status, string statusTitle)
+        public Order NewOrder(User user, OrderEnum type, int status)
         {
             var order = new Order { ID = Orders.Count + 1, UID = user.ID, Type = type };
             order.VMTID = type + order.ID.ToString("D6");
             Orders.Add(order);
-            SetStatus(order, status, statusTitle);
+            SetStatus(order, status);
             return order;
         }
 
         // Moves the order to a status: its timeline gets the step and its owner a notification.
-        public void SetStatus(Order order, int status, string title)
+        public void SetStatus(Order order, int status)
         {
+            var title = Title(order.Type, status);
             order.Status = status;
             order.ModifiedDate = DateTime.Now;
             order.TimeLine.Add(new OrderDHHStatusModel
@@ -164,6 +167,14 @@ namespace Stubs.Api
                 Active = true,
             });
             Notify(order.UID, NoticeHangHoa, "Đơn hàng " + order.VMTID, title, order.ID);
+        }
+
+        // The label of the status in its kind's enum, "" when the kind has no such status.
+        public static string Title(OrderEnum type, int status)
+        {
+            var kind = type == OrderEnum.DHH ? typeof(OrderDHHStatusEnum) : type == OrderEnum.VCH ? typeof(OrderVCHStatusEnum) : typeof(OrderTTHStatusEnum);
+            var name = Enum.GetName(kind, status);
+            return name == null ? "" : kind.GetField(name).GetCustomAttribute<DescriptionAttribute>()?.Description ?? name;
         }
 
         public UserModel Account(User user) => new UserModel

@@ -59,11 +59,11 @@ namespace GartaFen.Tests
             var store = TestBackend.Store;
             lock (store)
             {
-                store.NewOrder(user, StubEnum.OrderEnum.DHH, (int)StubEnum.OrderDHHStatusEnum.ChoXacNhan, "Chờ xác nhận");
-                store.NewOrder(user, StubEnum.OrderEnum.DHH, (int)StubEnum.OrderDHHStatusEnum.ChoXacNhan + 1, "Đã đặt hàng");
-                store.NewOrder(user, StubEnum.OrderEnum.DHH, (int)StubEnum.OrderDHHStatusEnum.GiaoKho, "Giao kho");
-                store.NewOrder(user, StubEnum.OrderEnum.TTH, (int)StubEnum.OrderTTHStatusEnum.KhieuNai, "Khiếu nại");
-                store.NewOrder(user, StubEnum.OrderEnum.VCH, (int)StubEnum.OrderVCHStatusEnum.ChoNhapKho, "Chờ nhập kho");
+                store.NewOrder(user, StubEnum.OrderEnum.DHH, (int)StubEnum.OrderDHHStatusEnum.ChoXacNhan);
+                store.NewOrder(user, StubEnum.OrderEnum.DHH, (int)StubEnum.OrderDHHStatusEnum.ChoXacNhan + 1);
+                store.NewOrder(user, StubEnum.OrderEnum.DHH, (int)StubEnum.OrderDHHStatusEnum.GiaoKho);
+                store.NewOrder(user, StubEnum.OrderEnum.TTH, (int)StubEnum.OrderTTHStatusEnum.KhieuNai);
+                store.NewOrder(user, StubEnum.OrderEnum.VCH, (int)StubEnum.OrderVCHStatusEnum.ChoNhapKho);
                 store.Move(user, Store.RutTien, -200000, "Rút tiền");
                 store.Move(user, Store.NapTien, 500000, "Nạp tiền");
             }
