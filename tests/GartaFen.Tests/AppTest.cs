@@ -1,3 +1,4 @@
+using AngleSharp.Dom;
 using Bunit;
 using Bunit.TestDoubles;
 using GartaFen.Data;
@@ -77,6 +78,26 @@ namespace GartaFen.Tests
             login.Find("button.button-gradient_green").Click();
             WaitForPage("/trang-chu");
         }
+
+        // The user's taps and typing, found and acted on in one step of the renderer so that no
+        // render comes between: the first element of the selector holding the text (within
+        // another element, when given).
+        protected static void Tap<T>(IRenderedComponent<T> page, string selector, string text = "", Func<IElement> within = null) where T : IComponent =>
+            Tap(page, () => ((IEnumerable<IElement>)within?.Invoke().QuerySelectorAll(selector) ?? page.FindAll(selector)).First(e => e.TextContent.Contains(text)));
+
+        protected static void Tap<T>(IRenderedComponent<T> page, Func<IElement> find) where T : IComponent =>
+            page.InvokeAsync(() => find().Click()).GetAwaiter().GetResult();
+
+        protected static void Type<T>(IRenderedComponent<T> page, string selector, object value, int index = 0) where T : IComponent =>
+            page.InvokeAsync(() => page.FindAll(selector)[index].Change(value)).GetAwaiter().GetResult();
+
+        // The page opened this modal last, showing this message.
+        protected void Shows<T>(IRenderedComponent<T> page, string modal, string message) where T : IComponent =>
+            page.WaitForAssertion(() =>
+            {
+                Assert.Equal(modal, JSInterop.Invocations["openModal"].Last().Arguments[0]);
+                Assert.Contains(message, page.Find("#" + modal).TextContent);
+            }, TimeSpan.FromSeconds(10));
 
         // Waits until the page has stopped rendering what its start-up loads.
         protected static void Settle<T>(IRenderedComponent<T> page) where T : IComponent

@@ -77,11 +77,11 @@ namespace GartaFen.Tests
             LogIn(TestBackend.NewUser());
             var vch = Render<GartaFen.Pages.OrderCreate.VCH>();
             vch.WaitForElement("input[placeholder='Nhập MÃ VẬN ĐƠN']");
-            vch.InvokeAsync(() => vch.Find("input[placeholder='Nhập MÃ VẬN ĐƠN']").Change("YT5550001")).Wait();
-            vch.InvokeAsync(() => vch.Find("input[placeholder='Nhập tên sản phẩm']").Change("Giày")).Wait();
-            vch.InvokeAsync(() => vch.Find("#checkbox-accept").Change(true)).Wait();
-            vch.InvokeAsync(() => vch.Find(".card-footer_buttons button").Click()).Wait();
-            vch.WaitForAssertion(() => Assert.Contains("Tạo đơn hàng thành công", vch.Find("#modal-order-success").TextContent));
+            Type(vch, "input[placeholder='Nhập MÃ VẬN ĐƠN']", "YT5550001");
+            Type(vch, "input[placeholder='Nhập tên sản phẩm']", "Giày");
+            Type(vch, "#checkbox-accept", true);
+            Tap(vch, ".card-footer_buttons button");
+            Shows(vch, "modal-order-success", "Tạo đơn hàng thành công");
 
             var page = Render<ListCheck>(p => p.Add(x => x.tab, "3"));
             Settle(page);

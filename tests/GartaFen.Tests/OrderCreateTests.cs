@@ -37,24 +37,6 @@ namespace GartaFen.Tests
         static IElement El<T>(IRenderedComponent<T> cut, string selector, string text) where T : IComponent =>
             cut.FindAll(selector).First(e => e.TextContent.Contains(text));
 
-        // Finds and clicks in one go, so that no render comes between.
-        static void Tap<T>(IRenderedComponent<T> cut, string selector, string text = "") where T : IComponent =>
-            Tap(cut, () => El(cut, selector, text));
-
-        static void Tap<T>(IRenderedComponent<T> cut, Func<IElement> find) where T : IComponent =>
-            cut.InvokeAsync(() => find().Click()).GetAwaiter().GetResult();
-
-        static void Type<T>(IRenderedComponent<T> cut, string selector, object value, int index = 0) where T : IComponent =>
-            cut.InvokeAsync(() => cut.FindAll(selector)[index].Change(value)).GetAwaiter().GetResult();
-
-        // The page opened this modal last, showing this message.
-        void Shows<T>(IRenderedComponent<T> cut, string modal, string message) where T : IComponent =>
-            cut.WaitForAssertion(() =>
-            {
-                Assert.Equal(modal, JSInterop.Invocations["openModal"].Last().Arguments[0]);
-                Assert.Contains(message, cut.Find("#" + modal).TextContent);
-            }, TimeSpan.FromSeconds(10));
-
         IRenderedComponent<SearchPage> Search(string site, string keyword)
         {
             var page = Render<SearchPage>(p => p.Add(x => x.id, site));

@@ -62,19 +62,6 @@ namespace GartaFen.Tests
             Assert.True(http.PostAsync(TestBackend.Url + $"api/staff/move-order?id={id}&status={(int)status}{more}", null).Result.IsSuccessStatusCode);
         }
 
-        static void Tap<T>(IRenderedComponent<T> page, string selector, string text = "", Func<IElement> within = null) where T : IComponent =>
-            page.InvokeAsync(() => (within?.Invoke().QuerySelectorAll(selector) ?? page.FindAll(selector)).First(e => e.TextContent.Contains(text)).Click()).GetAwaiter().GetResult();
-
-        static void Type<T>(IRenderedComponent<T> page, string selector, object value) where T : IComponent =>
-            page.InvokeAsync(() => page.Find(selector).Change(value)).GetAwaiter().GetResult();
-
-        void Shows<T>(IRenderedComponent<T> page, string modal, string message) where T : IComponent =>
-            page.WaitForAssertion(() =>
-            {
-                Assert.Equal(modal, JSInterop.Invocations["openModal"].Last().Arguments[0]);
-                Assert.Contains(message, page.Find("#" + modal).TextContent);
-            }, wait);
-
         IRenderedComponent<List> List(string tab)
         {
             var list = Render<List>(p => p.Add(x => x.order_type, tab));
