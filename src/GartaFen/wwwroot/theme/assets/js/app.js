@@ -6,7 +6,7 @@ export function handleScreenIntro() {
 }
 
 // The footer's "+" button opens the floating "Tạo đơn" panel; that button again, the panel's
-// own button or the overlay close it (footer.css shows the panel while #footer has is-extend).
+// own button or the overlay close it (css/app.css shows the panel while #footer has is-extend).
 export function handleExtendFooter() {
     const footer = document.getElementById('footer');
     const button = document.getElementById('footer-extend');
@@ -103,7 +103,7 @@ function onClick(name, selector, handle) {
     }
 }
 
-// The ⋮ button of an order card shows or hides the card's actions (orders.css); choosing one
+// The ⋮ button of an order card shows or hides the card's actions (css/app.css); choosing one
 // of them hides them again.
 export function handleCallDetailOrder() {
     onClick('detailOrder', '.call-detail_order, .order-item_floating button', button => {
@@ -114,12 +114,12 @@ export function handleCallDetailOrder() {
     });
 }
 
-// A parcel's code opens or closes its sizes and weights (orders.css).
+// A parcel's code opens or closes its sizes and weights (css/app.css).
 export function handleCallCollapseOrder() {
     onClick('collapseOrder', '.order-item_collapse__button', button => button.closest('.order-item_collapse').classList.toggle('is-show'));
 }
 
-// The status field of the filter opens its list (orders.css); the status chosen shows in the field.
+// The status field of the filter opens its list (css/app.css); the status chosen shows in the field.
 export function handleModalDropdownFilter() {
     onClick('dropdownFilter', '.filter-dropdown_call, .filter-dropdown_choose', element => {
         const dropdown = element.closest('.filter-dropdown');
