@@ -9,7 +9,8 @@ export function openModal(id) {
 
 // Notification list: while the sentinel element after the list is in view, ask the page (its
 // DotNetObjectReference) for the next page through LoadMoreNotification; again after a page
-// arrives that leaves the sentinel in view, until a call adds nothing.
+// arrives (new elements push the sentinel down) that leaves the sentinel in view, until a call
+// adds nothing. Something that only grows inside the list, as an order card's menu, asks nothing.
 export function LoadMoveNotify(element, dotnetRef) {
     let busy = false, top = element.offsetTop;
     const load = async () => {
@@ -25,15 +26,15 @@ export function LoadMoveNotify(element, dotnetRef) {
         }
     };
     const seen = new IntersectionObserver(entries => entries.some(e => e.isIntersecting) && load());
-    const grown = new ResizeObserver(() => {
+    const arrived = new MutationObserver(() => {
         if (element.offsetTop > top) {
             load();
         }
         top = element.offsetTop;
     });
     seen.observe(element);
-    grown.observe(element.parentElement);
-    return { dispose: () => { seen.disconnect(); grown.disconnect(); } };
+    arrived.observe(element.parentElement, { childList: true, subtree: true });
+    return { dispose: () => { seen.disconnect(); arrived.disconnect(); } };
 }
 
 // Order lists: the sentinel after each list, watched as LoadMoveNotify watches the
