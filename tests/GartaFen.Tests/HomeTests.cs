@@ -124,6 +124,23 @@ namespace GartaFen.Tests
         }
 
         [Fact]
+        public void ClosingTheLinkPopupKeepsItClosed()
+        {
+            LogIn(TestBackend.NewUser());
+            var home = Open("/trang-chu");
+            home.WaitForElement("#modal-copy");
+            Clipboard.Default.SetTextAsync("https://item.taobao.com/item.htm?id=1").Wait();
+            Assert.True(SpinWait.SpinUntil(CopyPopupOpened, TimeSpan.FromSeconds(5)));
+
+            Tap(home, "#modal-copy button", "Đóng");
+            var opened = JSInterop.Invocations["openModal"].Count;
+            Thread.Sleep(2500);
+            Assert.Equal(opened, JSInterop.Invocations["openModal"].Count);
+            Assert.Equal("", Clipboard.GetTextAsync().Result);
+            Assert.EndsWith("/trang-chu", Navigation.Uri);
+        }
+
+        [Fact]
         public void FooterTabsAndCreatePanelOpenTheirScreens()
         {
             LogIn(TestBackend.NewUser());

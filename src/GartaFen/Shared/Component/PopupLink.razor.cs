@@ -25,13 +25,19 @@ namespace GartaFen.Shared.Component
             builder.AddMarkupContent(11, "<div class=\"heading-3 text-black text-center\">Bạn vừa sao chép link sản phẩm, bạn có muốn tìm kiếm sản phẩm này?</div>");
             builder.OpenElement(12, "div");
             builder.AddAttribute(13, "class", "text-center hstack gap-2 w-100");
-            builder.AddMarkupContent(14, "<button data-bs-dismiss=\"modal\" type=\"button\" class=\"button-theme button-outline_green flex-fill w-50\">Đóng</button>");
-            builder.OpenElement(15, "button");
+            builder.OpenElement(14, "button");
+            builder.AddAttribute(15, "data-bs-dismiss", "modal");
             builder.AddAttribute(16, "type", "button");
-            builder.AddAttribute(17, "data-bs-dismiss", "modal");
-            builder.AddAttribute(18, "class", "button-theme button-gradient_green flex-fill w-50");
-            builder.AddAttribute(19, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Search));
-            builder.AddContent(20, "Tìm kiếm");
+            builder.AddAttribute(17, "class", "button-theme button-outline_green flex-fill w-50");
+            builder.AddAttribute(18, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Close));
+            builder.AddContent(19, "Đóng");
+            builder.CloseElement();
+            builder.OpenElement(20, "button");
+            builder.AddAttribute(21, "type", "button");
+            builder.AddAttribute(22, "data-bs-dismiss", "modal");
+            builder.AddAttribute(23, "class", "button-theme button-gradient_green flex-fill w-50");
+            builder.AddAttribute(24, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Search));
+            builder.AddContent(25, "Tìm kiếm");
             builder.CloseElement();
             builder.CloseElement();
             builder.CloseElement();
@@ -39,6 +45,14 @@ namespace GartaFen.Shared.Component
             builder.CloseElement();
             builder.CloseElement();
             builder.CloseElement();
+        }
+
+        // Closing forgets the link, as SearchPage does after using it, so the home screen's
+        // clipboard check does not open the popup again.
+        async Task Close()
+        {
+            SessionApp.aclog.UrlPasteLink = String.Empty;
+            await Microsoft.Maui.ApplicationModel.DataTransfer.Clipboard.Default.SetTextAsync(String.Empty);
         }
 
         void Search()
