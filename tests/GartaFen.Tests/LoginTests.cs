@@ -50,6 +50,7 @@ namespace GartaFen.Tests
         }
 
         [Theory]
+        [InlineData(null, "moiden02", "moiden02@example.com", "bimat1", "Vui lòng nhập đủ thông tin của bạn")]
         [InlineData("12345", "moiden02", "moiden02@example.com", "bimat1", "Số điện thoại không đúng định dạng")]
         [InlineData("0987650002", "12345", "moiden02@example.com", "bimat1", "Tài khoản gồm CHỮ hoặc CHỮ và SỐ")]
         [InlineData("0987650002", "moidenquadai", "moiden02@example.com", "bimat1", "Tài khoản có tối đa 10 ký tự")]

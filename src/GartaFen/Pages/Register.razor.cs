@@ -283,7 +283,7 @@ namespace GartaFen.Pages
         {
             isLoading = true;
             StateHasChanged();
-           if(isCheck && !string.IsNullOrEmpty(InfoModel.UserName) && !string.IsNullOrEmpty(InfoModel.FullName) && !string.IsNullOrEmpty(InfoModel.Password) && !string.IsNullOrEmpty(InfoModel.Email) )
+           if(isCheck && !string.IsNullOrEmpty(InfoModel.UserName) && !string.IsNullOrEmpty(InfoModel.FullName) && !string.IsNullOrEmpty(InfoModel.Password) && !string.IsNullOrEmpty(InfoModel.Email) && !string.IsNullOrEmpty(InfoModel.Phone))
             {
                 InfoModel.UserName = RemoveSpecialCharacters(InfoModel.UserName);
                 if (!IsPhoneNumber(InfoModel.Phone))
