@@ -128,6 +128,8 @@ namespace GartaFen.Tests
 
             Type(cart, "#rb-buy-tb1001", true);
             Tap(cart, () => El(cart, ".cart-content", "Hàng Châu").QuerySelectorAll(".product-item_quantity__button")[1]);
+            Type(cart, "#cart-list_01-tb1001 input.product-item_quantity__input", 3); // typed over the 2 of the + button
+            Assert.Contains("919.800 (VNĐ)", El(cart, ".cart-content", "Hàng Châu").QuerySelector(".cart-total").TextContent);
             Type(cart, "#checkBoxExample01-tb1001", true);
             Type(cart, "#checkBoxExample05-tb1001", true);
             Tap(cart, "#checkRadioExample02-tb1001");
@@ -138,14 +140,14 @@ namespace GartaFen.Tests
             Tap(cart, ".card-footer_buttons button");
             Shows(cart, "modal-order-success", "Tạo đơn hàng thành công");
 
-            // 2 × 84¥ at 3.650đ, and the buying fee of at least 10.000đ, as the page showed
-            Assert.Contains("623.200 (VNĐ)", cart.Find(".card-footer_total").TextContent);
+            // 3 × 84¥ at 3.650đ, and the buying fee of at least 10.000đ, as the page showed
+            Assert.Contains("929.800 (VNĐ)", cart.Find(".card-footer_total").TextContent);
             var order = Assert.Single(OrdersOf(user));
-            Assert.Equal(("DHH", 2, 623_200m), (order.Type.ToString(), order.Status, order.TotalOrder)); // 2: Chờ đặt hàng
+            Assert.Equal(("DHH", 2, 929_800m), (order.Type.ToString(), order.Status, order.TotalOrder)); // 2: Chờ đặt hàng
             Assert.Equal(("Thời trang Hàng Châu", "taobao"), (order.ShopName, order.Website));
             Assert.Equal((2, "UuTien", true, true, false), (order.Detail.StockEndID, order.Detail.TypeShipID.ToString(),
                 order.Detail.isCheckCount, order.Detail.isInsurrance, order.Detail.isPaper));
-            Assert.Equal(("2", "84"), (order.Products.Single().Quantity, order.Products.Single().Price));
+            Assert.Equal(("3", "84"), (order.Products.Single().Quantity, order.Products.Single().Price));
             Assert.Equal("Tai nghe bluetooth chính hãng", CartOf(user).Single().Item.Name);
 
             Tap(cart, "#modal-order-success button", "Đóng");
