@@ -108,12 +108,14 @@ namespace GartaFen.Tests
             Assert.Contains("Đơn số 12", page.Find(".order-status_item").TextContent);
             // What the sentinel's observer in dev.js calls when the list's end scrolls into view.
             var sentinel = (Microsoft.JSInterop.DotNetObjectReference<Notification>)JSInterop.Invocations.Single(i => i.Identifier == "LoadMoveNotify").Arguments[1];
+            // The news tab's end in view first: back on "Hệ thống" the next page is still page 2.
+            await Tap(page, "a.nav-link", "Tin tức");
+            page.WaitForAssertion(() => Assert.Contains("Lịch nghỉ Tết", page.Find(".order-status_item").TextContent), wait);
+            await page.InvokeAsync(sentinel.Value.JStoCSCall);
+            await Tap(page, "a.nav-link", "Hệ thống");
             await page.InvokeAsync(sentinel.Value.JStoCSCall);
             Assert.Equal(12, page.FindAll(".order-status_item").Count);
             Assert.Contains("Đơn số 1 ", page.FindAll(".order-status_item").Last().TextContent);
-
-            await Tap(page, "a.nav-link", "Tin tức");
-            page.WaitForAssertion(() => Assert.Contains("Lịch nghỉ Tết", page.Find(".order-status_item").TextContent), wait);
 
             await Tap(page, "button.icon-notification");
             Assert.Equal("modal-success", LastModal());

@@ -38,7 +38,7 @@ namespace GartaFen.Pages.Account
         [JSInvokable("LoadMoreNotification")]
         public async Task JStoCSCall()
         {
-            if (notis.Count > 0)
+            if (notis.Count > 0 && tab_active == ScreenNotificationEnum.TatCa)
             {
                 rq_noti.PageNumber++;
                 isLoading = true;
