@@ -33,13 +33,15 @@ namespace Stubs.Api
             }));
 
             // The amounts of the user's wallet movements of the asked type, day by day over the
-            // asked period (TimeEnum.Tuan, the only one the app asks: the last 7 days).
+            // asked period (TimeEnum.Tuan, the only one the app asks: the last 7 days). Money out
+            // (RutTien, the home screen's "Chi tiêu") is all that leaves the wallet: withdrawals
+            // and payments.
             app.MapPost("/api/user/get-chart-wallet", (HttpContext context, ChartWalletUserModel model) => context.ForUser(store, user =>
                 Enumerable.Range(-6, 7).Select(i => DateTime.Today.AddDays(i)).Select(day => new ChartWallet
                 {
                     Name = day.ToString("dd/MM"),
                     Value = (int)store.WalletHistory
-                        .Where(h => h.UID == user.ID && (int)h.Type == (int)model.TypeChange && h.Date.Date == day)
+                        .Where(h => h.UID == user.ID && ((int)h.Type == (int)model.TypeChange || model.TypeChange == WalletRequestEnum.RutTien && (int)h.Type == Store.ThanhToan) && h.Date.Date == day)
                         .Sum(h => h.Amount),
                 }).ToList()));
 

@@ -65,6 +65,7 @@ namespace GartaFen.Tests
                 store.NewOrder(user, StubEnum.OrderEnum.TTH, (int)StubEnum.OrderTTHStatusEnum.KhieuNai);
                 store.NewOrder(user, StubEnum.OrderEnum.VCH, (int)StubEnum.OrderVCHStatusEnum.ChoNhapKho);
                 store.Move(user, Store.RutTien, -200000, "Rút tiền");
+                store.Move(user, Store.ThanhToan, -91500, "Thanh toán đơn hàng"); // an order paid from the wallet
                 store.Move(user, Store.NapTien, 500000, "Nạp tiền");
             }
             Preferences.Set("DeviceToken", "device-" + user.ID);
@@ -78,7 +79,7 @@ namespace GartaFen.Tests
             Assert.Contains(user.FullName, home.Find(".hero-title").TextContent);
             var balance = home.Find("#element-visibility");
             Assert.Equal("********", balance.TextContent);
-            Assert.Equal("1.534.000 đ", balance.GetAttribute("data-price"));
+            Assert.Equal("1.442.500 đ", balance.GetAttribute("data-price"));
             JSInterop.VerifyInvoke("handleButtonShowHidden");
             var doughnut = JSInterop.VerifyInvoke("handleChartDoughnut");
             Assert.Equal(new[] { 3, 1, 1, 0, 0 }, doughnut.Arguments[0]);
@@ -88,8 +89,8 @@ namespace GartaFen.Tests
             home.WaitForAssertion(() => JSInterop.VerifyInvoke("handleChartLine"));
             var line = JSInterop.VerifyInvoke("handleChartLine");
             Assert.Equal(DateTime.Today.ToString("dd/MM"), ((List<string>)line.Arguments[0]).Last());
-            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 200000 }, line.Arguments[1]);
-            Assert.Equal("200.000", home.Find("#tab-tai-chinh .chart-heading b").TextContent);
+            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 291500 }, line.Arguments[1]);
+            Assert.Equal("291.500", home.Find("#tab-tai-chinh .chart-heading b").TextContent);
 
             Assert.Equal(new[] { "/vi", "/nap-tien", "/tra-cuu/1", "/tra-cuu/2", "/tra-cuu/3", "/tra-cuu/4", "/tra-cuu/5",
                 "javascript:;", "https://extensions.example/order-plugin", "/tim-kiem/1", "/tim-kiem/3", "/tim-kiem/2", "/danh-sach-don-hang" },
