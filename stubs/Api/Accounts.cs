@@ -1,3 +1,6 @@
+// Stand-in for the backend's account endpoints: login (a token per session), registration,
+// the password reset code (written to the log instead of e-mailed) and the new password, the
+// account's details, and the phone's device token for notifications.
 using GartaFen.Const.Enum;
 using GartaFen.Data.Model.Request;
 using GartaFen.Data.Model.Response;

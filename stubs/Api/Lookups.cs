@@ -1,3 +1,6 @@
+// Stand-in for the backend's lookups: the warehouses (seed/stocks.json), the exchange rate of
+// a payment type, the shipping fee of a parcel from its weight and size (seed/fees.json) and
+// the tracking steps of a VCH parcel.
 using GartaFen.Const.Enum;
 using GartaFen.Data.Model.Request;
 using GartaFen.Data.Model.Response;

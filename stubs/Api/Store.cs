@@ -1,3 +1,6 @@
+// Stand-in for the backend's database: accounts (seed/users.json), exchange rates
+// (seed/rates.json), tokens, orders, carts, notifications and wallet movements, kept in
+// memory while the backend runs.
 using System.ComponentModel;
 using System.Reflection;
 using System.Text.Json;
