@@ -1,10 +1,8 @@
-using AngleSharp.Dom;
 using Bunit;
 using GartaFen.Data;
 using GartaFen.Data.Model;
 using GartaFen.Pages.Account;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Configuration;
 using Stubs.Api;
 
@@ -22,19 +20,9 @@ namespace GartaFen.Tests
 
         string LastModal() => (string)JSInterop.Invocations.Last(i => i.Identifier == "openModal").Arguments[0];
 
-        // The user's clicks and typing: the element is found and acted on in one step of the
-        // renderer (no render of a page still loading comes between), and the handler is awaited.
-        static Task Act<T>(IRenderedComponent<T> page, string selector, string text, Func<IElement, Task> act) where T : IComponent =>
-            page.InvokeAsync(() => act(page.FindAll(selector).First(e => text == null || e.TextContent.Trim() == text)));
-
-        static Task Tap<T>(IRenderedComponent<T> page, string selector, string text = null) where T : IComponent =>
-            Act(page, selector, text, e => e.ClickAsync(new MouseEventArgs()));
-
-        static Task Type<T>(IRenderedComponent<T> page, string selector, string value) where T : IComponent =>
-            Act(page, selector, null, e => e.ChangeAsync(new ChangeEventArgs { Value = value }));
-
-        static Task Key<T>(IRenderedComponent<T> page, string value) where T : IComponent =>
-            Act(page, "input[pattern]", null, e => e.InputAsync(new ChangeEventArgs { Value = value }));
+        // Typing an amount: the amount box's oninput, in one step of the renderer as AppTest's Type.
+        static void Key<T>(IRenderedComponent<T> page, string value) where T : IComponent =>
+            page.InvokeAsync(() => page.Find("input[pattern]").Input(value)).GetAwaiter().GetResult();
 
         [Fact]
         public async Task ProfileEditsSavesAndChangesTheAvatar()
@@ -48,17 +36,17 @@ namespace GartaFen.Tests
             var page = Render<Profile>();
             page.WaitForElement("button.template-select_list--item", wait);
             Assert.Equal(user.UserName, page.Find("input").GetAttribute("value"));
-            await Tap(page, "a.hstack.align-middle");
-            await Type(page, "input[placeholder='...']", "Trần Thị Bình");
-            await Type(page, "input[placeholder='0903.xxx.xxx']", "0987654321");
-            await Type(page, "input[type=email]", "binh@example.com");
-            await Type(page, "input[placeholder='Tên cty']", "Hộ KD Bình An");
-            await Tap(page, "button.template-select_list--item", "Kho Sài Gòn");
-            await Tap(page, "button.user-update__button img");
+            Tap(page, "a.hstack.align-middle");
+            Type(page, "input[placeholder='...']", "Trần Thị Bình");
+            Type(page, "input[placeholder='0903.xxx.xxx']", "0987654321");
+            Type(page, "input[type=email]", "binh@example.com");
+            Type(page, "input[placeholder='Tên cty']", "Hộ KD Bình An");
+            Tap(page, "button.template-select_list--item", "Kho Sài Gòn");
+            Tap(page, "button.user-update__button img");
             page.WaitForAssertion(() => Assert.Contains("/uploads/", page.Find(".user-update__image img").GetAttribute("src")), wait);
             var photo = page.Find(".user-update__image img").GetAttribute("src");
-            await Tap(page, "button", "Cập nhật");
-            Assert.Equal("modal-success", LastModal());
+            Tap(page, "button", "Cập nhật");
+            Shows(page, "modal-success", "Thành công");
 
             var reloaded = Render<Profile>();
             reloaded.WaitForElement("button.template-select_list--item", wait);
@@ -70,23 +58,22 @@ namespace GartaFen.Tests
         }
 
         [Fact]
-        public async Task ProfileKeepsThePhotoWhenNoPictureIsTakenAndFailsWithoutASession()
+        public void ProfileKeepsThePhotoWhenNoPictureIsTakenAndFailsWithoutASession()
         {
             var user = TestBackend.NewUser();
             LogIn(user);
             UsePhone("PictureFile", "");
             var page = Render<Profile>();
             page.WaitForElement("button.template-select_list--item", wait);
-            await Tap(page, "button.user-update__button img");
+            Tap(page, "button.user-update__button img");
             Assert.Equal("/theme/assets/images/user.png", page.Find(".user-update__image img").GetAttribute("src"));
 
             lock (TestBackend.Store)
             {
                 TestBackend.Store.Tokens.Where(t => t.Value == user.ID).ToList().ForEach(t => TestBackend.Store.Tokens.Remove(t.Key));
             }
-            await Tap(page, "button", "Cập nhật");
-            Assert.Equal("modal-fail", LastModal());
-            Assert.Contains("Không thành công", page.Find("#modal-fail").TextContent);
+            Tap(page, "button", "Cập nhật");
+            Shows(page, "modal-fail", "Không thành công");
         }
 
         [Fact]
@@ -109,16 +96,16 @@ namespace GartaFen.Tests
             // What the sentinel's observer in dev.js calls when the list's end scrolls into view.
             var sentinel = (Microsoft.JSInterop.DotNetObjectReference<Notification>)JSInterop.Invocations.Single(i => i.Identifier == "LoadMoveNotify").Arguments[1];
             // The news tab's end in view first: back on "Hệ thống" the next page is still page 2.
-            await Tap(page, "a.nav-link", "Tin tức");
+            Tap(page, "a.nav-link", "Tin tức");
             page.WaitForAssertion(() => Assert.Contains("Lịch nghỉ Tết", page.Find(".order-status_item").TextContent), wait);
             await page.InvokeAsync(sentinel.Value.JStoCSCall);
-            await Tap(page, "a.nav-link", "Hệ thống");
+            Tap(page, "a.nav-link", "Hệ thống");
             await page.InvokeAsync(sentinel.Value.JStoCSCall);
             Assert.Equal(12, page.FindAll(".order-status_item").Count);
             Assert.Contains("Đơn số 1 ", page.FindAll(".order-status_item").Last().TextContent);
 
-            await Tap(page, "button.icon-notification");
-            Assert.Equal("modal-success", LastModal());
+            Tap(page, "button.icon-notification");
+            Shows(page, "modal-success", "Cập nhật thành công");
             Assert.Equal(0, SessionApp.aclog.NotiCount);
             Assert.Equal(0, TestBackend.Store.Account(user).NotifyCount);
         }
@@ -136,32 +123,31 @@ namespace GartaFen.Tests
         }
 
         [Fact]
-        public async Task BankCardIsAddedListedAndDeleted()
+        public void BankCardIsAddedListedAndDeleted()
         {
             var user = TestBackend.NewUser();
             LogIn(user);
             var page = Render<ConnectCard>();
             page.WaitForElement("a.bank-linked", wait);
-            await Tap(page, "a.bank-linked");
+            Tap(page, "a.bank-linked");
             page.WaitForElement("button.template-select_list--item", wait);
 
-            await Type(page, "input[placeholder='Nhập số tài khoản']", "0123456789");
-            await Tap(page, "button", "Lưu thẻ");
-            Assert.Equal("modal-fail", LastModal());
-            Assert.Contains("Vui lòng nhập đủ thông tin", page.Find("#modal-fail").TextContent);
+            Type(page, "input[placeholder='Nhập số tài khoản']", "0123456789");
+            Tap(page, "button", "Lưu thẻ");
+            Shows(page, "modal-fail", "Vui lòng nhập đủ thông tin");
 
-            await Tap(page, "button.template-select_list--item", "ACB");
-            await Type(page, "input[placeholder='Nhập tên chủ tài khoản']", "NGUYEN VAN AN");
-            await Tap(page, "button", "Lưu thẻ");
-            Assert.Equal("modal-success", LastModal());
+            Tap(page, "button.template-select_list--item", "ACB");
+            Type(page, "input[placeholder='Nhập tên chủ tài khoản']", "NGUYEN VAN AN");
+            Tap(page, "button", "Lưu thẻ");
+            Shows(page, "modal-success", "Thành công");
             Assert.Contains("ACB", page.Find(".bank-link").TextContent);
             Assert.Contains("NGUYEN VAN AN", page.Find(".bank-link").TextContent);
             Assert.Contains("0123456789", page.Find(".bank-link").TextContent);
 
-            await Tap(page, "button", "Xóa thẻ");
+            Tap(page, "button", "Xóa thẻ");
             Assert.Equal("modal-confirm", LastModal());
-            await Tap(page, "#modal-confirm button", "Xác nhận");
-            Assert.Empty(page.FindAll(".bank-link"));
+            Tap(page, "#modal-confirm button", "Xác nhận");
+            page.WaitForAssertion(() => Assert.Empty(page.FindAll(".bank-link")), wait);
             lock (TestBackend.Store) Assert.DoesNotContain(TestBackend.Store.Cards, c => c.UID == user.ID);
         }
 
@@ -176,25 +162,25 @@ namespace GartaFen.Tests
             page.WaitForAssertion(() => Assert.Contains("Trụ sở Hà Nội", page.Markup), wait);
 
             // No amount chosen: no QR.
-            await Tap(page, "a", "NẠP");
+            Tap(page, "a", "NẠP");
             Assert.Empty(page.FindAll(".filter-list img"));
 
-            await Tap(page, "button.filter-item_box--choose", "200.000");
-            await Tap(page, "a", "NẠP");
-            Assert.Contains("amount=200000&user=" + user.UserName, page.Find(".filter-list img").GetAttribute("src"));
+            Tap(page, "button.filter-item_box--choose", "200.000");
+            Tap(page, "a", "NẠP");
+            page.WaitForAssertion(() => Assert.Contains("amount=200000&user=" + user.UserName, page.Find(".filter-list img").GetAttribute("src")), wait);
 
-            await Tap(page, "a", "QUAY LẠI");
-            await Key(page, "1500000");
-            await Tap(page, "a", "NẠP");
+            Tap(page, "a", "QUAY LẠI");
+            Key(page, "1500000");
+            Tap(page, "a", "NẠP");
+            page.WaitForAssertion(() => Assert.Contains("amount=1500000", page.Find(".filter-list img").GetAttribute("src")), wait);
             var qr = page.Find(".filter-list img").GetAttribute("src");
-            Assert.Contains("amount=1500000", qr);
 
-            await Tap(page, "a", "TẢI XUỐNG");
+            Tap(page, "a", "TẢI XUỐNG");
             page.WaitForAssertion(() => Assert.Single(Directory.GetFiles(pictures, "*.png")), wait);
             var saved = File.ReadAllBytes(Directory.GetFiles(pictures, "*.png")[0]);
             Assert.Equal(await new HttpClient().GetByteArrayAsync(qr), saved);
             Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, saved.Take(4));
-            Assert.Equal("modal-order-success", LastModal());
+            page.WaitForAssertion(() => Assert.Equal("modal-order-success", LastModal()), wait);
             Assert.Equal(500000, TestBackend.Store.Account(user).AmountLeftWallet);
         }
 
@@ -208,32 +194,32 @@ namespace GartaFen.Tests
             page.WaitForElement(".bank-link.is-active", wait);
             Assert.Contains("246813579", page.Find(".bank-link.is-active").TextContent);
 
-            await Key(page, "300000");
-            await Type(page, "input[placeholder='Nhập ghi chú']", "Rút về ACB");
-            await Tap(page, "button", "Gửi yêu cầu");
-            Assert.Equal("modal-success", LastModal());
+            Key(page, "300000");
+            Type(page, "input[placeholder='Nhập ghi chú']", "Rút về ACB");
+            Tap(page, "button", "Gửi yêu cầu");
+            Shows(page, "modal-success", "Thành công");
             Assert.Equal(1000000, TestBackend.Store.Account(user).AmountLeftWallet);
 
-            await Tap(page, "a.nav-link", "DS yêu cầu");
+            Tap(page, "a.nav-link", "DS yêu cầu");
             page.WaitForElement(".bank-request", wait);
             Assert.Contains("Chờ duyệt", page.Find(".bank-request").TextContent);
             Assert.Contains("300.000", page.Find(".bank-request").TextContent);
             Assert.Contains("Rút về ACB", page.Find(".bank-request").TextContent);
             var stale = Render<WalletRequest>();
             stale.WaitForElement(".bank-link.is-active", wait);
-            await Tap(stale, "a.nav-link", "DS yêu cầu");
+            Tap(stale, "a.nav-link", "DS yêu cầu");
             stale.WaitForElement(".bank-request button", wait);
 
-            await Tap(page, "button", "Hủy yêu cầu");
+            Tap(page, "button", "Hủy yêu cầu");
             Assert.Equal("modal-confirm", LastModal());
-            await Tap(page, "#modal-confirm button", "Xác nhận");
-            Assert.Contains("Đã hủy", page.Find(".bank-request").TextContent);
+            Tap(page, "#modal-confirm button", "Xác nhận");
+            page.WaitForAssertion(() => Assert.Contains("Đã hủy", page.Find(".bank-request").TextContent), wait);
             Assert.Empty(page.FindAll(".bank-request button"));
 
             // Only a waiting request can be cancelled: the stale list's button is refused.
-            await Tap(stale, "button", "Hủy yêu cầu");
-            await Tap(stale, "#modal-confirm button", "Xác nhận");
-            Assert.Equal("modal-fail", LastModal());
+            Tap(stale, "button", "Hủy yêu cầu");
+            Tap(stale, "#modal-confirm button", "Xác nhận");
+            Shows(stale, "modal-fail", "Không thành công");
         }
 
         [Fact]
@@ -247,23 +233,23 @@ namespace GartaFen.Tests
             // Zero and more than the balance: the button stays grey and sends nothing.
             foreach (var amount in new[] { "0", "1000001" })
             {
-                await Key(page, amount);
+                Key(page, amount);
                 Assert.Contains("button-background_gray", page.FindAll("button").First(b => b.TextContent.Trim() == "Gửi yêu cầu").ClassName);
             }
 
             // No linked card.
-            await Key(page, "100000");
-            await Tap(page, "button", "Gửi yêu cầu");
-            Assert.Contains("Vui lòng chọn ngân hàng", page.Find("#modal-fail").TextContent);
+            Key(page, "100000");
+            Tap(page, "button", "Gửi yêu cầu");
+            Shows(page, "modal-fail", "Vui lòng chọn ngân hàng");
 
             // The balance fell after the page loaded: the fresh balance is checked.
             Assert.True(await new Services().Insert_BankUser(1, "0011223344", "KHACH HANG"));
             var again = Render<WalletRequest>();
             again.WaitForElement(".bank-link.is-active", wait);
             lock (TestBackend.Store) user.Wallet = 50000;
-            await Key(again, "100000");
-            await Tap(again, "button", "Gửi yêu cầu");
-            Assert.Contains("Số dư của bạn không đủ", again.Find("#modal-fail").TextContent);
+            Key(again, "100000");
+            Tap(again, "button", "Gửi yêu cầu");
+            Shows(again, "modal-fail", "Số dư của bạn không đủ");
             lock (TestBackend.Store) Assert.DoesNotContain(TestBackend.Store.WalletRequests, r => r.UID == user.ID);
         }
     }
