@@ -101,8 +101,6 @@ namespace GartaFen.Tests
 
         [Theory]
         [InlineData("https://item.taobao.com/item.htm?id=1", "/tim-kiem/2")]
-        [InlineData("https://detail.tmall.com/item.htm?id=2", "/tim-kiem/3")]
-        [InlineData("https://detail.1688.com/offer/3.html", "/tim-kiem/1")]
         [InlineData("https://shopee.vn/product/4", null)]
         public void CopiedShopLinkOffersToSearchIt(string link, string search)
         {

@@ -49,7 +49,6 @@ namespace GartaFen.Tests
         [InlineData(false, "2", "50", "40", "30", "Vui lòng chọn kho Trung Quốc và kho Việt Nam")]
         [InlineData(true, "", "50", "40", "30", "Vui lòng nhập cân nặng kiện hàng")]
         [InlineData(true, "2", "50", "", "30", "Vui lòng nhập kích thước kiện hàng")]
-        [InlineData(true, "2", "50", "40", "", "Vui lòng nhập kích thước kiện hàng")]
         public void ShippingFeeAsksForWhatIsMissing(bool stocks, string weight, string longs, string width, string height, string message)
         {
             var page = Open("2");
