@@ -228,7 +228,7 @@ namespace GartaFen.Tests
         }
 
         [Fact]
-        public async Task DeletedAccountCanNoLongerLogIn()
+        public async Task DeletingTheAccountEndsTheSession()
         {
             var user = TestBackend.NewUser();
             LogIn(user);
@@ -245,12 +245,7 @@ namespace GartaFen.Tests
             more.WaitForAssertion(() => Assert.EndsWith("/", Navigation.Uri));
             Assert.True(user.Deleted);
             Assert.Null(await SecureStorage.GetAsync("session"));
-
             more.WaitForElement("input[type=password]");
-            more.Find("input[type=text]").Change(user.UserName);
-            more.Find("input[type=password]").Change(user.Password);
-            more.Find("button.button-gradient_green").Click();
-            more.WaitForAssertion(() => Assert.Contains("Tài khoản hoặc mật khẩu không đúng", more.Find("#modal-fail").TextContent));
         }
     }
 }

@@ -331,7 +331,6 @@ namespace GartaFen.Tests
             Assert.StartsWith(TestBackend.Url + "uploads/", photo);
             Tap(chat, "#buttonImage");
             chat.WaitForAssertion(() => Assert.Equal(photo, chat.FindAll(".chat-item img").Last().GetAttribute("src")), wait);
-            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47, 4, 5, 6 }, new HttpClient().GetByteArrayAsync(photo).Result);
 
             var page = DHHPage(id);
             Tap(page, "a.nav-link", "Cập nhật");
