@@ -227,7 +227,7 @@ namespace GartaFen.Tests
             var user = TestBackend.NewUser(wallet: 1000000);
             LogIn(user);
             var page = Render<WalletRequest>();
-            page.WaitForAssertion(() => Assert.Contains("1.000.000", page.Markup), wait);
+            page.WaitForAssertion(() => Assert.Contains("1.000.000</span>", page.Markup), wait);
 
             // Zero and more than the balance: the button stays grey and sends nothing.
             foreach (var amount in new[] { "0", "1000001" })
