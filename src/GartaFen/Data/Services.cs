@@ -1438,7 +1438,7 @@ namespace GartaFen.Data
             }
             catch (Exception ex)
             {
-                return true;
+                return false;
             }
         }
 
