@@ -510,7 +510,7 @@ namespace GartaFen.Pages.Account
                 await Get_AccountBank();
                 tab_one = true;
                 Number = Name = "";
-                BankID = "0";
+                BankID = "0"; BankName = "Chọn Ngân Hàng";
                 Content = "Thành công";
                 await tt.Value.InvokeVoidAsync("openModal", "modal-success");
                 StateHasChanged();
