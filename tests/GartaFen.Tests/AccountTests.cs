@@ -160,13 +160,14 @@ namespace GartaFen.Tests
             var page = Render<WalletAdd>();
             page.WaitForAssertion(() => Assert.Contains("Trụ sở Hà Nội", page.Markup), wait);
 
-            // No amount chosen: no QR.
+            // The amount shown chosen on opening gives its QR.
             Tap(page, "a", "NẠP");
-            Assert.Empty(page.FindAll(".filter-list img"));
+            page.WaitForAssertion(() => Assert.Contains("amount=100000&user=" + user.UserName, page.Find(".filter-list img").GetAttribute("src")), wait);
 
+            Tap(page, "a", "QUAY LẠI");
             Tap(page, "button.filter-item_box--choose", "200.000");
             Tap(page, "a", "NẠP");
-            page.WaitForAssertion(() => Assert.Contains("amount=200000&user=" + user.UserName, page.Find(".filter-list img").GetAttribute("src")), wait);
+            page.WaitForAssertion(() => Assert.Contains("amount=200000", page.Find(".filter-list img").GetAttribute("src")), wait);
 
             Tap(page, "a", "QUAY LẠI");
             Key(page, "1500000");

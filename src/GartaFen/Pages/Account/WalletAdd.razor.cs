@@ -380,7 +380,7 @@ namespace GartaFen.Pages.Account
         }
 
         private int tab_amount { get; set; } = 100000;
-        private string Amount9Pay { get; set; } = "";
+        private string Amount9Pay { get; set; } = string.Format(new CultureInfo("vi-VN"), "{0:#,##0}", 100000);
         private void ChooseAmount(int amount)
         {
             tab_amount = amount;
