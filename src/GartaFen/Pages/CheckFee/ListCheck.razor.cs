@@ -89,6 +89,7 @@ namespace GartaFen.Pages.CheckFee
             {
                 await Get_Email();
             }
+            StateHasChanged();
         }
         private async Task ChangeTab(ScreenCheckFeeEnum tabs)
         {
