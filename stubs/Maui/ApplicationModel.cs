@@ -1,11 +1,17 @@
 // Stand-in for Microsoft.Maui.ApplicationModel (MAUI Essentials): the phone's clipboard is a
 // text file on this machine that the setting Phone:ClipboardFile names, so a user can put a
-// link into it; Platform.CurrentActivity is the Android activity stand-in.
+// link into it; Platform.CurrentActivity is the Android activity stand-in; MainThread runs the
+// call at once, as a server has no UI thread.
 namespace Microsoft.Maui.ApplicationModel
 {
     public static class Platform
     {
         public static Android.App.Activity CurrentActivity { get; } = new Android.App.Activity();
+    }
+
+    public static class MainThread
+    {
+        public static Task<T> InvokeOnMainThreadAsync<T>(Func<Task<T>> funcTask) => funcTask();
     }
 }
 

@@ -12,13 +12,14 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Storage;
 
 namespace GartaFen.Pages
 {
     [Route("/trang-chu")]
-    public class Index : ComponentBase
+    public class Index : ComponentBase, IDisposable
     {
         private const string ToolsUrl = "https://extensions.example/order-plugin";
 
@@ -169,6 +170,7 @@ namespace GartaFen.Pages
         private UserModel aclog = new UserModel();
         private string Content = "";
         int Total;
+        private System.Timers.Timer timer;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -528,7 +530,7 @@ namespace GartaFen.Pages
                 }
                 if (SessionApp.aclog.GiaLai)
                 {
-                    System.Timers.Timer timer = new System.Timers.Timer(1000);
+                    timer = new System.Timers.Timer(1000);
                     timer.Elapsed += async (sender, e) => HandleTimerAsync();
                     timer.Start();
                 }
@@ -546,7 +548,7 @@ namespace GartaFen.Pages
         {
             if (SessionApp.aclog.GiaLai)
             {
-                string clipboardText = await Clipboard.GetTextAsync();
+                string clipboardText = await MainThread.InvokeOnMainThreadAsync(() => Clipboard.GetTextAsync());
                 OrderLayout.DetectLink(clipboardText);
                 NotificationLayout.DetectLink(clipboardText);
                 LayoutNonHeadNonFooter.DetectLink(clipboardText);
@@ -596,6 +598,11 @@ namespace GartaFen.Pages
         {
             NavigationManager.NavigateTo("/tim-kiem/1", false, false);
             StateHasChanged();
+        }
+
+        public void Dispose()
+        {
+            timer?.Dispose();
         }
     }
 }
