@@ -73,7 +73,7 @@ namespace GartaFen.Pages.Order
                 odsm.OrderID = id.ToInt(0);
                 odsm.OrderType = OrderEnum.DHH;
                 await Get_Order_Info();
-                Get_BillCode();
+                await Get_BillCode();
                 StateHasChanged();
             }
         }
@@ -84,7 +84,7 @@ namespace GartaFen.Pages.Order
             order_info = await api.Get_Order_Detail(id);
             if (order_info.Status == 15) order_info.PaidOrder = 0;
             odsm.OrderType = order_info.OrderType;
-            Get_Order_Product();
+            await Get_Order_Product();
         }
 
         List<OrderDHHDetailProductModel> prs = new List<OrderDHHDetailProductModel>();
