@@ -552,7 +552,14 @@ namespace GartaFen.Pages.Order
                         {
                             builder.AddMarkupContent(227, PaymentDisabledSmall);
                         }
-                        builder.AddMarkupContent(228, "<button data-bs-toggle=\"modal\" data-bs-target=\"#modal-report\" type=\"button\" class=\"button-theme button-outline_green button-theme_sm\"> Khiếu nại </button>");
+                        builder.OpenElement(228, "button");
+                        builder.AddAttribute(229, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ActionConfirmOrder(od_info.ID, od_info.VMTID, OrderTTHStatusEnum.KhieuNai)));
+                        builder.AddAttribute(229, "data-bs-toggle", "modal");
+                        builder.AddAttribute(229, "data-bs-target", "#modal-report");
+                        builder.AddAttribute(229, "type", "button");
+                        builder.AddAttribute(229, "class", "button-theme button-outline_green button-theme_sm");
+                        builder.AddMarkupContent(229, " Khiếu nại ");
+                        builder.CloseElement();
                         builder.CloseElement();
                         builder.AddMarkupContent(230, "<div class=\"text-center mt-2\"><button type=\"button\" class=\"button-reset primary-color hstack align-items-center mx-auto justify-content-center heading-4 fw-normal\">" + CancelIcon + " Hủy yêu cầu? </button></div>");
                         builder.CloseElement();
