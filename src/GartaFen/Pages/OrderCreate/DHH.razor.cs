@@ -692,9 +692,9 @@ namespace GartaFen.Pages.OrderCreate
             builder.AddAttribute(9, "type", "checkbox");
             builder.AddAttribute(10, "class", "lookup-checkbox_item__input position-absolute visually-hidden");
             builder.AddAttribute(11, "id", "checkbox-accept");
-            builder.AddAttribute(12, "value", BindConverter.FormatValue(checkbox));
+            builder.AddAttribute(12, "checked", BindConverter.FormatValue(checkbox));
             builder.AddAttribute(13, "onchange", EventCallback.Factory.CreateBinder(this, (bool value) => checkbox = value, checkbox));
-            builder.SetUpdatesAttributeName("value");
+            builder.SetUpdatesAttributeName("checked");
             builder.CloseElement();
             builder.AddMarkupContent(14, AcceptLabel);
             builder.CloseElement();
