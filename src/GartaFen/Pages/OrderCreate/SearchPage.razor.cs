@@ -75,12 +75,12 @@ namespace GartaFen.Pages.OrderCreate
                     Web = (WebEcommerceEnum)id.ToInt(1);
                 }
 
+                SearchModel.Web = Web;
                 if (!string.IsNullOrEmpty(SessionApp.aclog.UrlPasteLink))
                 {
                     SearchModel.KeyWord = SessionApp.aclog.UrlPasteLink;
                     await TimKiem();
                 }
-                SearchModel.Web = Web;
                 isLoading = false;
 
                 StateHasChanged();
@@ -231,6 +231,7 @@ namespace GartaFen.Pages.OrderCreate
                     {
                         if (item.values.Where(n => n.Acctive).ToList().Count == 0)
                         {
+                            property = "";
                             break;
                         }
                         property += $"{item.prop_name}: {item.values.Where(n => n.Acctive).FirstOrDefault().name}; ";
