@@ -360,7 +360,7 @@ namespace GartaFen.Pages.OrderCreate
                         {
                             builder.OpenElement(204, "button");
                             builder.AddAttribute(205, "type", "button");
-                            builder.AddAttribute(206, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => od.Remove(item)));
+                            builder.AddAttribute(206, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, async () => { od.Remove(item); await ExchangeRate(); }));
                             builder.AddAttribute(207, "class", "button-reset w-100 heading-4 hstack align-items-center justify-content-center orange-color gap-2");
                             builder.AddMarkupContent(208, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"21\" height=\"20\" viewBox=\"0 0 21 20\" fill=\"none\"><path d=\"M12.1666 14.0919C12.0082 14.0919 11.8499 14.0335 11.7249 13.9085L8.4249 10.6085C8.18324 10.3669 8.18324 9.96686 8.4249 9.7252C8.66657 9.48353 9.06657 9.48353 9.30824 9.7252L12.6082 13.0252C12.8499 13.2669 12.8499 13.6669 12.6082 13.9085C12.4832 14.0252 12.3249 14.0919 12.1666 14.0919Z\" fill=\"#E9750E\"></path>\r\n                                                    <path d=\"M8.83337 14.1251C8.67503 14.1251 8.5167 14.0667 8.3917 13.9417C8.15003 13.7001 8.15003 13.3001 8.3917 13.0584L11.6917 9.7584C11.9334 9.51673 12.3334 9.51673 12.575 9.7584C12.8167 10.0001 12.8167 10.4001 12.575 10.6417L9.27503 13.9417C9.15003 14.0667 8.9917 14.1251 8.83337 14.1251Z\" fill=\"#E9750E\"></path>\r\n                                                    <path d=\"M12.1665 5.62533H8.83317C8.03317 5.62533 6.5415 5.62533 6.5415 3.33366C6.5415 1.04199 8.03317 1.04199 8.83317 1.04199H12.1665C12.9665 1.04199 14.4582 1.04199 14.4582 3.33366C14.4582 4.13366 14.4582 5.62533 12.1665 5.62533ZM8.83317 2.29199C8.00817 2.29199 7.7915 2.29199 7.7915 3.33366C7.7915 4.37533 8.00817 4.37533 8.83317 4.37533H12.1665C13.2082 4.37533 13.2082 4.15866 13.2082 3.33366C13.2082 2.29199 12.9915 2.29199 12.1665 2.29199H8.83317Z\" fill=\"#E9750E\"></path>\r\n                                                    <path d=\"M13 18.9587H8C3.31667 18.9587 2.375 16.8087 2.375 13.3337V8.33368C2.375 4.53368 3.75 2.90868 7.13333 2.73368C7.48333 2.71702 7.775 2.97535 7.79167 3.32535C7.80833 3.67535 7.54167 3.95868 7.2 3.97535C4.83333 4.10868 3.625 4.81702 3.625 8.33368V13.3337C3.625 16.417 4.23333 17.7087 8 17.7087H13C16.7667 17.7087 17.375 16.417 17.375 13.3337V8.33368C17.375 4.81702 16.1667 4.10868 13.8 3.97535C13.4583 3.95868 13.1917 3.65868 13.2083 3.31702C13.225 2.97535 13.525 2.70868 13.8667 2.72535C17.25 2.90868 18.625 4.53368 18.625 8.32535V13.3253C18.625 16.8087 17.6833 18.9587 13 18.9587Z\" fill=\"#E9750E\"></path></svg>\r\n                                                Xóa yêu cầu\r\n                                            ");
                             builder.CloseElement();
@@ -731,12 +731,12 @@ namespace GartaFen.Pages.OrderCreate
         {
             if (t != 0)
             {
-                od.TypePayment = (ExchangeRateTypePaymentEnum)t;
+                this.od.ForEach(n => n.TypePayment = (ExchangeRateTypePaymentEnum)t);
                 ExchangeRate();
             }
             else
             {
-                od.TypePayment = null;
+                this.od.ForEach(n => n.TypePayment = null);
             }
 
             od.Show = !od.Show;
