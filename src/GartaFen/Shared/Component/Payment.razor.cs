@@ -125,6 +125,8 @@ namespace GartaFen.Shared.Component
 
         private async Task Pay()
         {
+            if (isLoading) return;
+            isLoading = true;
             if (await api.PaymentOrder(model))
             {
                 paid = true;
