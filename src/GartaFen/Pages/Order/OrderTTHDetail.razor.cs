@@ -36,9 +36,9 @@ namespace GartaFen.Pages.Order
                 odsm.OrderID = id.ToInt(0);
                 odsm.OrderType = OrderEnum.DHH;
                 await Get_Order_Info();
-                Get_Order_Product();
-                Get_BillCode();
-                Get_Note();
+                await Get_Order_Product();
+                await Get_BillCode();
+                await Get_Note();
                 StateHasChanged();
             }
         }
