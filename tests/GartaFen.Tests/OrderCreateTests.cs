@@ -74,6 +74,7 @@ namespace GartaFen.Tests
             Tap(page, "div.col", "Áo khoác gió nam");
             page.WaitForAssertion(() => Assert.Contains("Thời trang Hàng Châu", page.Markup));
             Tap(page, "button", "Xanh rêu");
+            Tap(page, "button", "Thêm vào giỏ hàng"); // no size yet: nothing is added
             Tap(page, "button", "Cỡ XL");
             Assert.Equal("306.600đ", page.Find(".primary-color.heading-3").TextContent);
             Tap(page, () => page.FindAll(".detail-information_quantity__button")[1]);
@@ -257,11 +258,13 @@ namespace GartaFen.Tests
         {
             var user = LogInNew();
             var page = Render<TTH>();
+            // the type, changed after a second request is added, is that of both
+            PaymentType(page, "Alipay Trung Quốc");
+            Tap(page, "button.support-inner_border");
             PaymentType(page, "Chuyển khoản ngân hàng");
             Type(page, "input[placeholder='Nhập số tệ']", "1000");
             Type(page, "input[placeholder^='Tên ngân hàng']", "ICBC, 6222 0001, Lý Minh");
             Type(page, "input[placeholder='Nội dung chuyển khoản']", "Tiền hàng đơn 1");
-            Tap(page, "button.support-inner_border");
             Type(page, "input[placeholder='Nhập số tệ']", "500.5", 1);
             Type(page, "#checkbox-accept", true);
             // 1.500,5¥ at the bank transfer rate, 3.690đ

@@ -229,6 +229,16 @@ namespace GartaFen.Tests
             Shows(page, "modal-success", "Thành công");
             page.WaitForAssertion(() => Assert.Equal("Khiếu nại", Status(page)), wait);
             Assert.Contains("Khiếu nại: Người bán chưa nhận được tiền", OrderOf(confirmed).Notes.Last().Content);
+
+            // and from the request's own orders tab
+            var other = TTH();
+            Staff(other, S.OrderTTHStatusEnum.HoanThanh);
+            page = TTHPage(other);
+            Tap(page, "a", "Đơn hàng");
+            Tap(page, ".order-item button", "Khiếu nại");
+            Type(page, "#modal-report textarea", "Thiếu tiền");
+            Tap(page, "#modal-report button", "Gửi khiếu nại");
+            page.WaitForAssertion(() => Assert.Equal("Khiếu nại", Status(page)), wait);
         }
 
         // A completed request can be complained about for 24 hours, in the list and on its page.
