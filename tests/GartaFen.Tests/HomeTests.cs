@@ -212,7 +212,7 @@ namespace GartaFen.Tests
 
             var links = Links(more, ".extend-list a[href^='/']");
             Assert.Equal(new[] { "/thong-tin-tai-khoan", "/danh-sach-thong-bao", "/cai-dat-thong-bao", "/thong-tin-ung-dung", "/thong-tin-lien-he" }, links);
-            // Contact (the last link) renders only with its backend endpoint, /api/other/evvevik (issue 4).
+            // Contact (the last link) renders only with its backend endpoint, /api/other/evvevik: AccountTests opens it.
             var pages = new[] { typeof(Profile), typeof(Notification), typeof(Setting), typeof(AppInfo) };
             for (int i = 0; i < pages.Length; i++)
             {
