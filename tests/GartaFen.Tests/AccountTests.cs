@@ -167,7 +167,7 @@ namespace GartaFen.Tests
             Tap(page, "a", "QUAY LẠI");
             Tap(page, "button.filter-item_box--choose", "200.000");
             Tap(page, "a", "NẠP");
-            page.WaitForAssertion(() => Assert.Contains("amount=200000", page.Find(".filter-list img").GetAttribute("src")), wait);
+            page.WaitForAssertion(() => Assert.Contains("amount=200000&user=" + user.UserName, page.Find(".filter-list img").GetAttribute("src")), wait);
 
             Tap(page, "a", "QUAY LẠI");
             Key(page, "1500000");
