@@ -22,8 +22,6 @@ using Response_WareHouses = GartaFen.Models.Response_WareHouses;
 
 namespace GartaFen.Pages.CheckFee;
 
-[Layout(typeof(Shared.LayoutNonHeadNonFooter))]
-[Route("/tra-cuu/{tab}")]
 public partial class ListCheck : ComponentBase
 {
     private bool show =false;

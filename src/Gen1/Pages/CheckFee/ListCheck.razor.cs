@@ -1,7 +1,7 @@
 using GartaFen.Const.Enum;
 using GartaFen.Data.Model;
 using GartaFen.Data.Model.Request;
-using GartaFen.Data.Services;
+using GartaFen.Data;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using GartaFen.Shared;
@@ -10,8 +10,6 @@ using Microsoft.AspNetCore.Components.Forms;
 
 namespace GartaFen.Pages.CheckFee
 {
-    [Layout(typeof(LayoutNonHeadNonFooter))]
-    [Route("/tra-cuu/{tab}")]
     public partial class ListCheck
     {
 
